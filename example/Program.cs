@@ -1,0 +1,57 @@
+// The start: does the engine's part. It holds the scenes, loads Splash, then follows typed commands
+// (see README.md) until standard input ends.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static void AddScenes()
+    {
+        Engine.Scenes["Splash"] = () => new GameObject("Splash").AddComponent<VideoHandler>();
+    }
+
+    public static void Main()
+    {
+        AddScenes();
+        Engine.Load("Splash");
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            try { Follow(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
+            catch (Exception e) { Console.WriteLine("can't follow '" + line + "': " + (e.InnerException ?? e).Message); }
+        }
+    }
+
+    static void Follow(string[] words)
+    {
+        switch (words.FirstOrDefault())
+        {
+            case null: return;
+            case "wait": Engine.Wait(double.Parse(words[1], CultureInfo.InvariantCulture)); return;
+            case "load": Application.LoadLevel(words[1]); Engine.Frame(); return;
+            case "click": Click(words[1].Split('.'), words.Skip(2).ToArray()); Engine.Frame(); return;
+            case "show": Engine.Objects.ForEach(o => Console.WriteLine(Describe(o))); return;
+            case "prefs": words.Skip(1).ToList().ForEach(key => Console.WriteLine(key + " " + PlayerPrefs.GetInt(key))); return;
+            default: throw new ArgumentException("unknown command");
+        }
+    }
+
+    // As a button's OnClick: a public method of a live component, its argument converted.
+    static void Click(string[] typeAndMethod, string[] arguments)
+    {
+        var component = Engine.Objects.SelectMany(o => o.components).FirstOrDefault(c => c.GetType().Name == typeAndMethod[0])
+            ?? throw new ArgumentException("no live " + typeAndMethod[0]);
+        var method = component.GetType().GetMethod(typeAndMethod[1]) ?? throw new ArgumentException("no public " + typeAndMethod[1]);
+        var parameters = method.GetParameters();
+        method.Invoke(component, arguments.Select((a, i) => Convert.ChangeType(a, parameters[i].ParameterType, CultureInfo.InvariantCulture)).ToArray());
+    }
+
+    static string Describe(GameObject o)
+    {
+        string shown = o.GetComponent<Text>()?.text ?? o.GetComponent<Image>()?.sprite?.name;
+        return o.name + (o.activeSelf ? " on" : " off") + (shown == null ? "" : " " + shown);
+    }
+}
