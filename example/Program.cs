@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,7 +12,43 @@ public static class Program
     public static void AddScenes()
     {
         Engine.Scenes["Splash"] = () => new GameObject("Splash").AddComponent<VideoHandler>();
+        Engine.Scenes["MainMenu"] = () =>
+        {
+            var menu = new GameObject("MainMenu").AddComponent<MainMenuHandler>();
+            menu.TitlePanel = new GameObject("TitlePanel");
+            menu.SettingPanel = new GameObject("SettingPanel");
+            menu.StorePanel = new GameObject("StorePanel");
+            menu.StorePanel.SetActive(false);
+            menu.TotalCoins = Label("TotalCoins");
+            new GameObject("DownloadGame").AddComponent<DownloadGame>();
+            var music = new GameObject("MusicButton");
+            music.AddComponent<Image>();
+            music.AddComponent<ChangeSprite>().mySprite = new[] { new Sprite { name = "MusicOn" }, new Sprite { name = "MusicOff" } };
+        };
+        Engine.Scenes["LevelSelection"] = () =>
+        {
+            var selection = new GameObject("LevelSelection").AddComponent<levelSelection>();
+            selection.LevelPart1 = new GameObject("LevelPart1");
+            selection.LevelPart2 = new GameObject("LevelPart2");
+            selection.BtnNext = new GameObject("BtnNext");
+            selection.BtnPrev = new GameObject("BtnPrev");
+            selection.BtnUnlockAllLevels = new GameObject("BtnUnlockAllLevels");
+            // A private [SerializeField], set as Unity's scene loader would.
+            typeof(levelSelection).GetField("_Levels", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(selection,
+                Enumerable.Range(1, 25).Select(i => new GameObject("Lock" + i).AddComponent<Image>()).ToArray());
+        };
+        Engine.Scenes["LevelComplete"] = () =>
+        {
+            new GameObject("UI(Clone)").AddComponent<UIManager>().Menus = new[] { new GameObject("HUD"), new GameObject("TouchScreenControls") };
+            var complete = new GameObject("LevelComplete").AddComponent<LevelCompleteHandler>();
+            complete.Characters = Enumerable.Range(0, 6).Select(i => new GameObject("Character" + i)).ToArray();
+            complete.TotalCoins = Label("TotalCoins");
+            complete.Rewards = Label("Rewards");
+            complete.RewardVal = new[] { 50, 100, 150, 200 };
+        };
     }
+
+    static Text Label(string name) => new GameObject(name).AddComponent<Text>();
 
     public static void Main()
     {

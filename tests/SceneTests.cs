@@ -1,4 +1,6 @@
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine's state is static and shared by all tests.
@@ -12,4 +14,9 @@ public abstract class SceneTests
         PlayerPrefs.DeleteAll();
         Program.AddScenes();
     }
+
+    // Hidden objects too, which GameObject.Find skips.
+    protected static GameObject Named(string name) => Engine.Objects.Single(o => o.name == name);
+
+    protected static string Shown(string name) => Named(name).GetComponent<Text>().text;
 }
