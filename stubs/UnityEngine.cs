@@ -31,7 +31,6 @@ namespace UnityEngine
                 g.components.ForEach(c => c.destroyed = true);
                 Engine.Objects.Remove(g);
             }
-            else if (o is Component c) c.gameObject.components.Remove(c);
         }
     }
 
