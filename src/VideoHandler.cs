@@ -9,8 +9,7 @@ public class VideoHandler : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// -1 equals SleepTimeout.NeverSleep, which keeps the screen on.
-		Screen.sleepTimeout=-1;
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		if (AudioManager.Instance) {
 					AudioManager.Instance.PlayMusic("Music1");
 		}

@@ -116,6 +116,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public static class Random
     {
         static readonly System.Random random = new System.Random();
