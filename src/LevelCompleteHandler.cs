@@ -33,10 +33,10 @@ public class LevelCompleteHandler : MonoBehaviour {
 		}
 		foreach(GameObject cr in Characters)
 		{
-				cr.gameObject.SetActive(false);
+				cr.SetActive(false);
 		}
 		// CarIndex must be a valid index into Characters. Its first-run default is 0.
-		Characters[(PlayerPrefs.GetInt("CarIndex"))].SetActive(true);
+		Characters[PlayerPrefs.GetInt("CarIndex")].SetActive(true);
 
 		// The integer Random.Range excludes its maximum, so this picks 0 to 3 and RewardVal needs
 		// at least four entries. For example, with RewardVal {50,100,150,200} and a roll of 2, 150

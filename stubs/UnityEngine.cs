@@ -38,7 +38,6 @@ namespace UnityEngine
     {
         public readonly List<Component> components = new List<Component>();
         public bool activeSelf { get; private set; } = true;
-        public GameObject gameObject => this;
 
         public GameObject(string name)
         {
