@@ -16,9 +16,6 @@ public class BoatSelectionPageHandler : MonoBehaviour {
 			}
 			return _instance;
 		}
-		set{
-			_instance = value;
-		}
 	}
 	private static BoatSelectionPageHandler _instance = null;
 }
